@@ -1,0 +1,67 @@
+using UnityEngine;
+
+public class Item003 : MonoBehaviour
+{
+    public GameObject Prefab;
+    int flg;
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    /// <summary>
+    /// While contact lasts this runs every physics step. getflg turns every step after the first
+    /// into a no-op.
+    /// </summary>
+    void OnCollisionStay(Collision col)
+    {
+
+        if ((col.gameObject.CompareTag("Get")) && ArmMoveD.getflg == false)
+        {
+            AdMobManager.instance.hide();
+            SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("ata_a17");
+            Instantiate(Prefab, Prefab.transform.position, Prefab.transform.rotation);
+            ArmMoveD.getflg = true;
+            // The stored flag becomes 1 on the first win of Item003. That is the only time newflg
+            // is raised.
+            flg = PlayerPrefs.GetInt("Item003");
+            if (flg != 1)
+            {
+                PlayerPrefs.SetInt("Item003", 1);
+                ArmMoveD.newflg = true;
+            }
+            // Move records are kept only in mode 0. Other modes still mark the item as won.
+            if (GameManager.mode == 0)
+            {
+                string a = GameManager.select + "_get";
+                int i;
+                string b = GameManager.select + "_short";
+                int s;
+
+                s = ArmMoveD.count;
+
+                // 0 stands for no record and becomes 999 first. With a stored 999 and a count of
+                // 30, the stored best becomes 30.
+                if (PlayerPrefs.GetInt(b) == 0)
+                {
+                    PlayerPrefs.SetInt(b, 999);
+                }
+                if (PlayerPrefs.GetInt(b) > s)
+                {
+                    PlayerPrefs.SetInt(b, s);
+                }
+                i = PlayerPrefs.GetInt(a);
+                i++;
+                PlayerPrefs.SetInt(a, i);
+            }
+            Destroy(gameObject);
+        }
+    }
+}
