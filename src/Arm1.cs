@@ -18,7 +18,7 @@ public class Arm1 : MonoBehaviour {
 	void Start()
 	{
 		// Zero centre of mass so the spin pivots on the arm's own origin.
-		rigidbody.centerOfMass = new Vector3(0.0f,0.0f,0.0f);
+		GetComponent<Rigidbody>().centerOfMass = new Vector3(0.0f,0.0f,0.0f);
 		pos = transform.localPosition;
 	}
 
@@ -29,7 +29,7 @@ public class Arm1 : MonoBehaviour {
 
 		if (!push) {
 			set = new Vector3(AddTorqueX, AddTorqueY, AddTorqueZ);
-			rigidbody.angularVelocity = set;
+			GetComponent<Rigidbody>().angularVelocity = set;
 		}
 
 		angles = transform.localEulerAngles;
@@ -38,7 +38,7 @@ public class Arm1 : MonoBehaviour {
 		// Past 80 degrees the angle snaps back to 0 and the spin loses 1 on y.
 		if (angles.y >= 80) {
 			angles.y = 0;
-			rigidbody.angularVelocity -= new Vector3(0.0f, 1.0f, 0.0f);
+			GetComponent<Rigidbody>().angularVelocity -= new Vector3(0.0f, 1.0f, 0.0f);
 		}
 		transform.localEulerAngles = angles;
 
@@ -46,10 +46,10 @@ public class Arm1 : MonoBehaviour {
 			// The arm is driven until its y angle lies strictly between 50 and 55, then held there
 			// and reported closed, except while reopening.
 			if (angles.y <= 50 || 55 <= angles.y) {
-				rigidbody.angularVelocity = new Vector3(0.0f,0.0f,-2.0f);
+				GetComponent<Rigidbody>().angularVelocity = new Vector3(0.0f,0.0f,-2.0f);
 			}
 			else {
-				rigidbody.angularVelocity = new Vector3(0.0f, 0.0f, 0.0f);
+				GetComponent<Rigidbody>().angularVelocity = new Vector3(0.0f, 0.0f, 0.0f);
 				if(!ArmMoveD.ArmbackAf){
 					ArmMoveD.Arm1flg = true;
 				}

@@ -17,7 +17,7 @@ public class Arm2 : MonoBehaviour {
 
 	void Start()
 	{
-		rigidbody.centerOfMass = new Vector3(0.0f,0.0f,0.0f);
+		GetComponent<Rigidbody>().centerOfMass = new Vector3(0.0f,0.0f,0.0f);
 		pos = transform.localPosition;
 	}
 	
@@ -27,7 +27,7 @@ public class Arm2 : MonoBehaviour {
 		
 		if (!push) {
 			set = new Vector3(AddTorqueX, AddTorqueY, AddTorqueZ);
-			rigidbody.angularVelocity = set;
+			GetComponent<Rigidbody>().angularVelocity = set;
 		}
 
 		angles = transform.localEulerAngles;
@@ -37,16 +37,16 @@ public class Arm2 : MonoBehaviour {
 		// At or below 260 the angle snaps to 0 and the spin stops.
 		if(angles.y <= 260){
 			angles.y = 0;
-			rigidbody.angularVelocity = new Vector3(0.0f,0.0f,0.0f);
+			GetComponent<Rigidbody>().angularVelocity = new Vector3(0.0f,0.0f,0.0f);
 		}
 		transform.localEulerAngles = angles;
 
 		if (push || ArmMoveD.ArmbackAf) {
 			if (310 <= angles.y || angles.y <= 300) {
-				rigidbody.angularVelocity = new Vector3(0.0f,0.0f,2.0f);
+				GetComponent<Rigidbody>().angularVelocity = new Vector3(0.0f,0.0f,2.0f);
 			}
 			else {
-				rigidbody.angularVelocity = new Vector3(0.0f, 0.0f, 0.0f);
+				GetComponent<Rigidbody>().angularVelocity = new Vector3(0.0f, 0.0f, 0.0f);
 				if(!ArmMoveD.ArmbackAf){
 					ArmMoveD.Arm2flg = true;
 				}

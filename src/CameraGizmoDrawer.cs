@@ -8,11 +8,11 @@ public class CameraGizmoDrawer : MonoBehaviour
  
 	void OnDrawGizmos()
 	{
-		float fov = camera.fieldOfView;
-		float orthographicSize = camera.orthographicSize;
-		float farClipPlane = camera.farClipPlane;
-		float nearClipPlane = camera.nearClipPlane;
-		float aspect = camera.aspect;
+		float fov = GetComponent<Camera>().fieldOfView;
+		float orthographicSize = GetComponent<Camera>().orthographicSize;
+		float farClipPlane = GetComponent<Camera>().farClipPlane;
+		float nearClipPlane = GetComponent<Camera>().nearClipPlane;
+		float aspect = GetComponent<Camera>().aspect;
  
 		Color color = Gizmos.color;
 		Gizmos.color = gizmosColor;
@@ -20,7 +20,7 @@ public class CameraGizmoDrawer : MonoBehaviour
 		Matrix4x4 matrix = Gizmos.matrix;
 		// Scaling x by aspect lets DrawFrustum below use aspect 1.
 		Gizmos.matrix = Matrix4x4.TRS(transform.position, transform.rotation, new Vector3(aspect, 1, 1));
-		if (camera.orthographic) {
+		if (GetComponent<Camera>().orthographic) {
 			// The box is centred halfway between near and far: near 0.3 and far 1000 give z
 			// 500.15.
 			Gizmos.DrawWireCube(new Vector3(0, 0, (farClipPlane - nearClipPlane)/2 + nearClipPlane),

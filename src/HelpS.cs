@@ -20,7 +20,7 @@ public class HelpS : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("Selevel", AudioManager.Selevel);
                 }
-                if (AudioManager.Bgmvol != PlayerPrefs.GetInt("Bgmlevel", 3))
+                if (AudioManager.Bgmlevel != PlayerPrefs.GetInt("Bgmlevel", 3))
                 {
                     PlayerPrefs.SetInt("Bgmlevel", AudioManager.Bgmlevel);
                 }
@@ -43,7 +43,7 @@ public class HelpS : MonoBehaviour
         {
             PlayerPrefs.SetInt("Selevel", AudioManager.Selevel);
         }
-        if (AudioManager.Bgmvol != PlayerPrefs.GetInt("Bgmlevel", 3))
+        if (AudioManager.Bgmlevel != PlayerPrefs.GetInt("Bgmlevel", 3))
         {
             PlayerPrefs.SetInt("Bgmlevel", AudioManager.Bgmlevel);
         }

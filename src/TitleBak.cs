@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.Experimental.UIElements;
 using UnityEngine.UI;
 
 /// <summary>
@@ -79,14 +78,6 @@ public class TitleBak : MonoBehaviour
             {
                 down = true;
             }
-
-        }
-
-        // flg blocks a repeated quit call while Escape stays held; ExitBt shares the same flag.
-        if (((Application.platform == RuntimePlatform.Android) &&  Input.GetKey(KeyCode.Escape) && (flg == false)))
-        {
-            Application.Quit();
-            flg = true;
 
         }
 
