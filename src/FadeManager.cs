@@ -3,13 +3,11 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
-/// Changes the scene behind a fade: the black image fades in, the scene loads, then it fades out.
+/// Changes the scene behind a fade: the screen fades to black, the scene loads, then it clears.
 /// One instance lasts across scene loads.
 /// </summary>
-public class FadeManager : MonoBehaviour
+public class FadeManager : SingletonMonoBehaviour<FadeManager>
 {
-	public static FadeManager Instance;
-
 	// Full-screen black image; its alpha is the fade.
 	public Image fadeImage;
 
@@ -21,12 +19,12 @@ public class FadeManager : MonoBehaviour
 
 	void Awake()
 	{
-		if (Instance != null)
+		// A second one, from Title built again, removes itself.
+		if (this != Instance)
 		{
 			Destroy(gameObject);
 			return;
 		}
-		Instance = this;
 		DontDestroyOnLoad(gameObject);
 	}
 

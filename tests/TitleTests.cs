@@ -50,6 +50,7 @@ public class TitleTests : GameTest
 		Assert.Equal("AudioSource.PlayOneShot Button volume 0.6", Last("AudioSource.PlayOneShot"));
 		Run("wait 0.07");
 		Assert.Equal("Start", Player.scene);
+		Assert.True(Find<FadeManager>("FadeManager").fadeImage.color.a > 0.8f);
 		Run("wait 0.45");
 		Assert.Equal(0, Find<FadeManager>("FadeManager").fadeImage.color.a);
 

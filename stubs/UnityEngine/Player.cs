@@ -1,5 +1,5 @@
-// Stand-in for the Unity player's frame loop: the calls a host needs to build scenes, run frames,
-// report contacts and draw gizmos.
+// Stand-in for the Unity engine: the player's frame loop, with the calls a host needs to build
+// scenes, run frames, report contacts and draw gizmos.
 using System;
 using System.Collections.Generic;
 using System.Linq;
