@@ -19,13 +19,10 @@ public class AudioManager : SingletonMonoBehaviour<AudioManager>
 
 	void Awake()
 	{
-		// A second one, from Title built again, removes itself.
-		if (this != Instance)
+		if (!KeepFirst())
 		{
-			Destroy(gameObject);
 			return;
 		}
-		DontDestroyOnLoad(gameObject);
 		bgmSource = gameObject.AddComponent<AudioSource>();
 		bgmSource.loop = true;
 		seSource = gameObject.AddComponent<AudioSource>();

@@ -19,13 +19,7 @@ public class FadeManager : SingletonMonoBehaviour<FadeManager>
 
 	void Awake()
 	{
-		// A second one, from Title built again, removes itself.
-		if (this != Instance)
-		{
-			Destroy(gameObject);
-			return;
-		}
-		DontDestroyOnLoad(gameObject);
+		KeepFirst();
 	}
 
 	// A new call starts the fade out again.

@@ -26,4 +26,17 @@ public class SingletonMonoBehaviour<T> : MonoBehaviour where T : MonoBehaviour
 			return instance;
 		}
 	}
+
+	// The first instance lasts across scene loads; a second one, from a scene built again, removes
+	// itself and answers false.
+	protected bool KeepFirst()
+	{
+		if (this != Instance)
+		{
+			Destroy(gameObject);
+			return false;
+		}
+		DontDestroyOnLoad(gameObject);
+		return true;
+	}
 }
