@@ -43,6 +43,14 @@ public static class Game
 	public static void Run(string line)
 	{
 		string[] word = line.Split(' ');
+		// A button or object the scene lacks is reported, and the next line is read.
+		string missing = word.Skip(1).FirstOrDefault(name => word[0] == "contact" ? Player.Objects.All(o => o.name != name)
+			: new[] { "tap", "press", "release" }.Contains(word[0]) && !buttons.ContainsKey(name));
+		if (missing != null)
+		{
+			Console.WriteLine("Not found: " + missing);
+			return;
+		}
 		switch (word[0])
 		{
 			case "tap": foreach (Action action in buttons[word[1]]) action(); break;
@@ -84,7 +92,9 @@ public static class Game
 		foreach (GameObject o in Player.Objects)
 		{
 			Text text = o.GetComponent<Text>();
-			Console.WriteLine(o.name + " " + o.transform.position + " " + o.transform.eulerAngles + (text != null ? " \"" + text.text + "\"" : ""));
+			Image image = o.GetComponent<Image>();
+			Console.WriteLine(o.name + " " + o.transform.position + " " + o.transform.eulerAngles + (text != null ? " \"" + text.text + "\"" : "")
+				+ (image != null ? " " + image.color + (image.sprite != null ? " " + image.sprite.name : "") : ""));
 		}
 		Player.DrawGizmos();
 	}
@@ -222,9 +232,10 @@ public static class Game
 		face.Flont2 = new Sprite { name = "Flont2" };
 
 		GameObject rig = Make<CameraAxis>("CameraRig", -2.5f, 2, -12).gameObject;
-		GameObject camera = Make<Camera>("Main Camera", 0, 0, 10, rig).gameObject;
+		CameraGet lift = Make<CameraGet>("CameraLift", 0, 0, 0, rig);
+		lift.set = 2;
+		GameObject camera = Make<Camera>("Main Camera", 0, 0, 10, lift.gameObject).gameObject;
 		camera.AddComponent<CameraCo>();
-		camera.AddComponent<CameraGet>().set = 2;
 		camera.AddComponent<CameraGizmoDrawer>();
 
 		Button("Right", side.StartPush, side.StopPush);

@@ -16,10 +16,9 @@ public class CameraGet : MonoBehaviour
 	
 	void Update()
 	{
-		// Only y is set, so a pinch can still move z. y is raised by set only while the prize flag
-		// is on.
-		pos = transform.localPosition;
 		if (ArmMoveD.getflg) {
+			// The whole start position is reapplied every frame. y is raised by set only while the
+			// prize flag is on.
 			pos.y = poss.y + set;
 		} else {
 			pos.y = poss.y;

@@ -81,6 +81,14 @@ public class TitleBak : MonoBehaviour
 
         }
 
+        // flg blocks a repeated quit call while Escape stays held; ExitBt shares the same flag.
+        if (((Application.platform == RuntimePlatform.Android) &&  Input.GetKey(KeyCode.Escape) && (flg == false)))
+        {
+            Application.Quit();
+            flg = true;
+
+        }
+
         if (cat == true)
         {
             // Lifts 0.1 per frame until just above the start height, then sets comp, which stops

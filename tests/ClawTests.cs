@@ -90,14 +90,14 @@ public class ClawTests : GameTest
 		Assert.Equal(1, Find<Image>("Down").color.a);
 		Assert.Equal(40, At("CameraRig").x);
 		Assert.Equal(5, Game.Find("CameraRig").transform.eulerAngles.x, 3);
-		Assert.Equal(2, Game.Find("Main Camera").transform.localPosition.y);
+		Assert.Equal(2, Game.Find("CameraLift").transform.localPosition.y);
 		Assert.Equal(1, Game.Find("New").transform.localPosition.y);
 
 		Run("tap Next", "wait 0.1");
 		Assert.False(ArmMoveD.getflg);
 		Assert.DoesNotContain(Player.Objects, o => o.name == "Display(Clone)");
 		Assert.Equal(-2.5f, At("CameraRig").x);
-		Assert.Equal(0, Game.Find("Main Camera").transform.localPosition.y);
+		Assert.Equal(0, Game.Find("CameraLift").transform.localPosition.y);
 		Assert.Equal("Banner test-banner shown", Last("Banner"));
 		Assert.Equal("Game11", Player.scene);
 	}

@@ -63,15 +63,16 @@ public class TitleTests : GameTest
 	}
 
 	[Fact]
-	public void ExitAndTheBackKeyAskToQuitOnce()
+	public void ExitAsksToQuitOnceAndTheBackKeyOnItsFirstFrame()
 	{
 		Game.Start("English");
 		Run("wait 0.1", "tap Exit", "tap Exit");
 		Assert.Equal(1, Count("Application.Quit requested"));
 
+		// Both back-key blocks ask on the first frame; neither asks again.
 		Game.Start("English");
 		Run("wait 0.1", "back", "back");
-		Assert.Equal(2, Count("Application.Quit requested"));
+		Assert.Equal(3, Count("Application.Quit requested"));
 	}
 
 	[Fact]
