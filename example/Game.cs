@@ -44,7 +44,7 @@ public static class Game
 	{
 		string[] word = line.Split(' ');
 		// A button or object the scene lacks is reported, and the next line is read.
-		string missing = word.Skip(1).FirstOrDefault(name => word[0] == "contact" ? Player.Objects.All(o => o.name != name)
+		string missing = word.Skip(1).FirstOrDefault(name => word[0] == "contact" ? Find(name) == null
 			: new[] { "tap", "press", "release" }.Contains(word[0]) && !buttons.ContainsKey(name));
 		if (missing != null)
 		{
@@ -71,7 +71,7 @@ public static class Game
 
 	public static GameObject Find(string name)
 	{
-		return Player.Objects.First(o => o.name == name);
+		return Player.Objects.FirstOrDefault(o => o.name == name);
 	}
 
 	static Touch Finger(TouchPhase phase, float x, float dx = 0, float dy = 0)

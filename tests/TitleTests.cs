@@ -69,7 +69,7 @@ public class TitleTests : GameTest
 		Run("wait 0.1", "tap Exit", "tap Exit");
 		Assert.Equal(1, Count("Application.Quit requested"));
 
-		// Both back-key blocks ask on the first frame; neither asks again.
+		// The log still holds Exit's request; both back-key blocks ask on the first frame, neither again.
 		Game.Start("English");
 		Run("wait 0.1", "back", "back");
 		Assert.Equal(3, Count("Application.Quit requested"));
