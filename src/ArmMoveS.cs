@@ -64,12 +64,12 @@ public class ArmMoveS : MonoBehaviour {
 		if (!ArmMoveD.Bt1) {
 			ArmMoveD.count += 1;
 			if(GameManager.mode == 0){
-				int a;
+				int inputCount;
 				string key;
 				key = GameManager.select  + "_input";
-				a = PlayerPrefs.GetInt(key);
-				a = a + 1;
-				PlayerPrefs.SetInt(key, a);
+				inputCount = PlayerPrefs.GetInt(key);
+				inputCount = inputCount + 1;
+				PlayerPrefs.SetInt(key, inputCount);
 				
 			}
 		}

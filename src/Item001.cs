@@ -40,26 +40,23 @@ public class Item001 : MonoBehaviour
             // The stage best and win total are kept only in mode 0.
             if (GameManager.mode == 0)
             {
-                string a = GameManager.select + "_get";
-                int i;
-                string b = GameManager.select + "_short";
-                int s;
-
-                s = ArmMoveD.count;
+                string getKey = GameManager.select + "_get";
+                int getCount;
+                string shortKey = GameManager.select + "_short";
 
                 // A stored 0 means no best yet, so it becomes 999 before the comparison. For
                 // example, a best of 12 and a count of 9 stores 9.
-                if (PlayerPrefs.GetInt(b) == 0)
+                if (PlayerPrefs.GetInt(shortKey) == 0)
                 {
-                    PlayerPrefs.SetInt(b, 999);
+                    PlayerPrefs.SetInt(shortKey, 999);
                 }
-                if (PlayerPrefs.GetInt(b) > s)
+                if (PlayerPrefs.GetInt(shortKey) > ArmMoveD.count)
                 {
-                    PlayerPrefs.SetInt(b, s);
+                    PlayerPrefs.SetInt(shortKey, ArmMoveD.count);
                 }
-                i = PlayerPrefs.GetInt(a);
-                i++;
-                PlayerPrefs.SetInt(a, i);
+                getCount = PlayerPrefs.GetInt(getKey);
+                getCount++;
+                PlayerPrefs.SetInt(getKey, getCount);
             }
             Destroy(gameObject);
         }

@@ -40,26 +40,23 @@ public class Item002 : MonoBehaviour
             // "Game11_short".
             if (GameManager.mode == 0)
             {
-                string a = GameManager.select + "_get";
-                int i;
-                string b = GameManager.select + "_short";
-                int s;
-
-                s = ArmMoveD.count;
+                string getKey = GameManager.select + "_get";
+                int getCount;
+                string shortKey = GameManager.select + "_short";
 
                 // An unset best reads as 0 and is replaced by 999. A count of 20 against a best of
                 // 15 keeps 15.
-                if (PlayerPrefs.GetInt(b) == 0)
+                if (PlayerPrefs.GetInt(shortKey) == 0)
                 {
-                    PlayerPrefs.SetInt(b, 999);
+                    PlayerPrefs.SetInt(shortKey, 999);
                 }
-                if (PlayerPrefs.GetInt(b) > s)
+                if (PlayerPrefs.GetInt(shortKey) > ArmMoveD.count)
                 {
-                    PlayerPrefs.SetInt(b, s);
+                    PlayerPrefs.SetInt(shortKey, ArmMoveD.count);
                 }
-                i = PlayerPrefs.GetInt(a);
-                i++;
-                PlayerPrefs.SetInt(a, i);
+                getCount = PlayerPrefs.GetInt(getKey);
+                getCount++;
+                PlayerPrefs.SetInt(getKey, getCount);
             }
             Destroy(gameObject);
         }

@@ -40,26 +40,23 @@ public class Item003 : MonoBehaviour
             // Move records are kept only in mode 0. Other modes still mark the item as won.
             if (GameManager.mode == 0)
             {
-                string a = GameManager.select + "_get";
-                int i;
-                string b = GameManager.select + "_short";
-                int s;
-
-                s = ArmMoveD.count;
+                string getKey = GameManager.select + "_get";
+                int getCount;
+                string shortKey = GameManager.select + "_short";
 
                 // 0 stands for no record and becomes 999 first. With a stored 999 and a count of
                 // 30, the stored best becomes 30.
-                if (PlayerPrefs.GetInt(b) == 0)
+                if (PlayerPrefs.GetInt(shortKey) == 0)
                 {
-                    PlayerPrefs.SetInt(b, 999);
+                    PlayerPrefs.SetInt(shortKey, 999);
                 }
-                if (PlayerPrefs.GetInt(b) > s)
+                if (PlayerPrefs.GetInt(shortKey) > ArmMoveD.count)
                 {
-                    PlayerPrefs.SetInt(b, s);
+                    PlayerPrefs.SetInt(shortKey, ArmMoveD.count);
                 }
-                i = PlayerPrefs.GetInt(a);
-                i++;
-                PlayerPrefs.SetInt(a, i);
+                getCount = PlayerPrefs.GetInt(getKey);
+                getCount++;
+                PlayerPrefs.SetInt(getKey, getCount);
             }
             Destroy(gameObject);
         }
