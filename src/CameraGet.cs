@@ -5,13 +5,13 @@ using UnityEngine;
 public class CameraGet : MonoBehaviour
 {
 	Vector3 pos;
-	Vector3 poss;
+	Vector3 startPos;
 	public float set;
 	
 	void Start ()
 	{
 		pos = transform.localPosition;
-		poss = pos;
+		startPos = pos;
 	}
 	
 	void Update()
@@ -19,9 +19,9 @@ public class CameraGet : MonoBehaviour
 		if (ArmMoveD.getflg) {
 			// The whole start position is reapplied every frame. y is raised by set only while the
 			// prize flag is on.
-			pos.y = poss.y + set;
+			pos.y = startPos.y + set;
 		} else {
-			pos.y = poss.y;
+			pos.y = startPos.y;
 		}
 
 		transform.localPosition = pos;

@@ -16,13 +16,13 @@ public class Down : MonoBehaviour
     public float fadeTime;
     public Image getumage;
 
-    float dis;
+    float startY;
     bool flg;
 
     // Use this for initialization
     void Start()
     {
-        dis = gameObject.transform.position.y;
+        startY = gameObject.transform.position.y;
         getumage.CrossFadeAlpha(0, 0, true);
     }
 
@@ -44,7 +44,7 @@ public class Down : MonoBehaviour
                 // The offset grows linearly from the start y. With downTime 1 and distance 5,
                 // currentTime 0.5 gives start + 2.5. The last frame may stop just short of the
                 // full distance.
-                pos.y = dis + ((currentTime / downTime) * distance);
+                pos.y = startY + ((currentTime / downTime) * distance);
                 transform.position = pos;
             }
         }

@@ -16,13 +16,13 @@ public class DownX : MonoBehaviour
     public float fadeTime;
     public Image getumage;
 
-    float dis;
+    float startX;
     bool flg;
 
     // Use this for initialization
     void Start()
     {
-        dis = gameObject.transform.position.x;
+        startX = gameObject.transform.position.x;
         getumage.CrossFadeAlpha(0, 0, true);
     }
 
@@ -44,7 +44,7 @@ public class DownX : MonoBehaviour
                 // The offset grows linearly from the start x. With downTime 1 and distance 5,
                 // currentTime 0.5 gives start + 2.5. The last frame may stop short of the full
                 // distance.
-                pos.x = dis + ((currentTime / downTime) * distance);
+                pos.x = startX + ((currentTime / downTime) * distance);
                 transform.position = pos;
             }
         }

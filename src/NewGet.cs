@@ -3,14 +3,14 @@ using UnityEngine;
 public class NewGet : MonoBehaviour 
 {
 	Vector3 pos;
-	Vector3 poss;
+	Vector3 startPos;
 	
 	public float set;
 	
 	void Start () 
 	{
 		pos=transform.localPosition;
-		poss=pos;
+		startPos=pos;
 	}
 	
 	/// <summary>
@@ -20,11 +20,11 @@ public class NewGet : MonoBehaviour
 	{
 		if(ArmMoveD.getflg && ArmMoveD.newflg)
 		{
-			pos.y=poss.y+set;
+			pos.y=startPos.y+set;
 		}
 		else
 		{
-			pos.y=poss.y;
+			pos.y=startPos.y;
 		}
 
 		transform.localPosition=pos;

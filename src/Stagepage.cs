@@ -7,9 +7,9 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class Stagepage : MonoBehaviour
 {
-    private float dis;  //初期座標
-    private float disy;  //初期座標
-    private float disz;  //初期座標
+    private float startX;  //初期座標
+    private float startY;  //初期座標
+    private float startZ;  //初期座標
     private bool inflg1;     //スクロールフラグ
     private bool inflg2;     //スクロールフラグ
     private bool flg;
@@ -19,9 +19,9 @@ public class Stagepage : MonoBehaviour
     void Start()
     {
         //初期の位置を取得
-        dis = transform.position.x;
-        disy = transform.position.y;
-        disz = transform.position.z;
+        startX = transform.position.x;
+        startY = transform.position.y;
+        startZ = transform.position.z;
     }
 
     // Update is called once per frame
@@ -38,13 +38,13 @@ public class Stagepage : MonoBehaviour
         {
             // Steps of 0.5 units, so a 14-unit page change takes 28 frames; the else branch snaps
             // to the exact target to absorb any overshoot.
-            if (((StageS.pageset * 14) + dis - 14) > transform.position.x)
+            if (((StageS.pageset * 14) + startX - 14) > transform.position.x)
             {
                 transform.position += new Vector3(0.5f, 0, 0);
             }
             else
             {
-                transform.position = new Vector3((StageS.pageset * 14) + dis - 14, disy, disz);
+                transform.position = new Vector3((StageS.pageset * 14) + startX - 14, startY, startZ);
                 StageS.flg1 = false;
                 inflg1 = false;
             }
@@ -60,13 +60,13 @@ public class Stagepage : MonoBehaviour
 
         if (inflg2)
         {
-            if (((StageS.pageset * 14) + dis - 14) < transform.position.x)
+            if (((StageS.pageset * 14) + startX - 14) < transform.position.x)
             {
                 transform.position += new Vector3(-0.5f, 0, 0);
             }
             else
             {
-                transform.position = new Vector3((StageS.pageset * 14) + dis - 14, disy, disz);
+                transform.position = new Vector3((StageS.pageset * 14) + startX - 14, startY, startZ);
                 StageS.flg2 = false;
                 inflg2 = false;
             }
@@ -78,17 +78,17 @@ public class Stagepage : MonoBehaviour
         {
             if(flg2 == false)
             {
-                transform.position = new Vector3((StageS.pageset * 14) + dis, disy, disz);
+                transform.position = new Vector3((StageS.pageset * 14) + startX, startY, startZ);
                 flg2 = true;
             }
 
-            if (((StageS.pageset * 14) + dis - 14) < transform.position.x)
+            if (((StageS.pageset * 14) + startX - 14) < transform.position.x)
             {
                 transform.position += new Vector3(-0.5f, 0, 0);
             }
             else
             {
-                transform.position = new Vector3((StageS.pageset * 14) + dis - 14, disy, disz);
+                transform.position = new Vector3((StageS.pageset * 14) + startX - 14, startY, startZ);
                 flg = true;
             }
 
