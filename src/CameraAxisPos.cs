@@ -21,11 +21,11 @@ public class CameraAxisPos: MonoBehaviour
 			switch(touch.phase){
 				
 			case TouchPhase.Moved:
-				var RotateX = touch.deltaPosition.x * PosSpeed;
-				var RotateY = touch.deltaPosition.y * PosSpeed;
+				var MoveX = touch.deltaPosition.x * PosSpeed;
+				var MoveY = touch.deltaPosition.y * PosSpeed;
 				
 				// The camera moves opposite to the finger drag.
-				transform.position += new Vector3(-RotateX,-RotateY,0);
+				transform.position += new Vector3(-MoveX,-MoveY,0);
 				
 				pos = transform.position;
 				
