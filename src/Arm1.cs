@@ -56,7 +56,7 @@ public class Arm1 : MonoBehaviour {
 			}
 			// ArmbackAf is shared: whichever arm reaches 1.5 s first clears it for both.
 			if(ArmMoveD.ArmbackAf){
-				time += Time.deltaTime * 1;
+				time += Time.deltaTime;
 				if( time >= intervalTime){
 					ArmMoveD.ArmbackAf = false;
 				}

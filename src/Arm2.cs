@@ -53,7 +53,7 @@ public class Arm2 : MonoBehaviour {
 			}
 			// Same shared 1.5 s reopen timer as Arm1.
 			if(ArmMoveD.ArmbackAf){
-				time += Time.deltaTime * 1;
+				time += Time.deltaTime;
 				if( time >= intervalTime){
 					ArmMoveD.ArmbackAf = false;
 				}

@@ -21,7 +21,7 @@ public class ArmMove : MonoBehaviour {
 		// Forward travel runs only after the sideways move and before this button's release. It
 		// uses 0.01 per frame, so at 60 fps that is 0.6 units per second.
 		if (push && !ArmMoveD.Bt2 && ArmMoveD.Bt1) {
-			time += Time.deltaTime * 1;
+			time += Time.deltaTime;
 			
 			if( time >= intervalTime){
 				SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("decision24");

@@ -79,7 +79,7 @@ public class ArmMoveD : MonoBehaviour {
 				
 				// The descent waits until both arms report closed.
 				if(Arm1flg && Arm2flg){
-					timeS += Time.deltaTime * 1;
+					timeS += Time.deltaTime;
 					if(timeS >= intervalTimeS){
 						SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("decision17");
 						timeS = 0.0f;
@@ -99,7 +99,7 @@ public class ArmMoveD : MonoBehaviour {
 			}
 			else {	
 				// The claw stays at the bottom for 2 s before rising.
-				time += Time.deltaTime * 1;
+				time += Time.deltaTime;
 				if( time >= intervalTime){
 					timeS = 0.0f;
 					nontime = true;
@@ -113,7 +113,7 @@ public class ArmMoveD : MonoBehaviour {
 					}
 					
 					// The rise sound repeats every 1.3 s and the wait sound every 0.5 s.
-					timeB += Time.deltaTime * 1;
+					timeB += Time.deltaTime;
 					if(timeB >= intervalTimeB){
 						SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("decision21");
 						timeB = 0.0f;
@@ -124,7 +124,7 @@ public class ArmMoveD : MonoBehaviour {
 					}					
 				}
 				else{
-					timeS += Time.deltaTime * 1;
+					timeS += Time.deltaTime;
 					if(timeS >= intervalTimeS){
 						SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("decision17");
 						timeS = 0.0f;

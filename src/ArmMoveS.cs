@@ -23,7 +23,7 @@ public class ArmMoveS : MonoBehaviour {
 		// Sideways travel works only before either button has been released. At 0.01 per frame it
 		// moves toward x 9.
 		if (push && !ArmMoveD.Bt1 && !ArmMoveD.Bt2) {
-			time += Time.deltaTime * 1;
+			time += Time.deltaTime;
 			
 			if( time >= intervalTime){
 				SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("decision24");
