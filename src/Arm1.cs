@@ -18,7 +18,7 @@ public class Arm1 : MonoBehaviour {
 	void Start()
 	{
 		// Zero centre of mass so the spin pivots on the arm's own origin.
-		GetComponent<Rigidbody>().centerOfMass = new Vector3(0.0f,0.0f,0.0f);
+		GetComponent<Rigidbody>().centerOfMass = Vector3.zero;
 		pos = transform.localPosition;
 	}
 
@@ -49,7 +49,7 @@ public class Arm1 : MonoBehaviour {
 				GetComponent<Rigidbody>().angularVelocity = new Vector3(0.0f,0.0f,-2.0f);
 			}
 			else {
-				GetComponent<Rigidbody>().angularVelocity = new Vector3(0.0f, 0.0f, 0.0f);
+				GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
 				if(!ArmMoveD.ArmbackAf){
 					ArmMoveD.Arm1flg = true;
 				}

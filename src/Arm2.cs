@@ -17,7 +17,7 @@ public class Arm2 : MonoBehaviour {
 
 	void Start()
 	{
-		GetComponent<Rigidbody>().centerOfMass = new Vector3(0.0f,0.0f,0.0f);
+		GetComponent<Rigidbody>().centerOfMass = Vector3.zero;
 		pos = transform.localPosition;
 	}
 	
@@ -37,7 +37,7 @@ public class Arm2 : MonoBehaviour {
 		// At or below 260 the angle snaps to 0 and the spin stops.
 		if(angles.y <= 260){
 			angles.y = 0;
-			GetComponent<Rigidbody>().angularVelocity = new Vector3(0.0f,0.0f,0.0f);
+			GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
 		}
 		transform.localEulerAngles = angles;
 
@@ -46,7 +46,7 @@ public class Arm2 : MonoBehaviour {
 				GetComponent<Rigidbody>().angularVelocity = new Vector3(0.0f,0.0f,2.0f);
 			}
 			else {
-				GetComponent<Rigidbody>().angularVelocity = new Vector3(0.0f, 0.0f, 0.0f);
+				GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
 				if(!ArmMoveD.ArmbackAf){
 					ArmMoveD.Arm2flg = true;
 				}
