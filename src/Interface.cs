@@ -32,9 +32,9 @@ public class Interface : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		// With no button held, the right button art alternates every 0.5 s. With Bt1 alone held,
-		// the front art alternates instead. Both branches share time and flg. Any other button
-		// state leaves the sprites unchanged.
+		// Until the right button is released (Bt1), the right button art alternates every 0.5 s.
+		// From then until the forward button is released (Bt2), the front art alternates instead.
+		// Both branches share time and flg. Any other button state leaves the sprites unchanged.
 		if (!ArmMoveD.Bt1 && !ArmMoveD.Bt2)//ボタン押されてないとき
 		{
 			Flont.GetComponent<Image>().sprite = Flont1;
